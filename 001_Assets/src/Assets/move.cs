@@ -1,0 +1,9 @@
+using UnityEngine;
+
+[System.Serializable]
+public class move : MonoBehaviour
+ {
+ public void Main () {
+  
+ }
+}

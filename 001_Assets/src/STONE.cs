@@ -1,0 +1,59 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class STONE : MonoBehaviour
+{
+	public Texture hit;
+
+	public bool hits;
+
+	public GameObject user;
+
+	public Texture replay;
+
+	public GameObject blink;
+
+	public GameObject panim;
+
+	public Animator anim;
+
+	public virtual void Start()
+	{
+	}
+
+	public virtual void Update()
+	{
+		user = GameObject.Find("Player_Camel");
+		blink = GameObject.Find("Bip001");
+		anim = (Animator) (user.GetComponentInChildren(typeof(Animator)));
+	}
+
+	public virtual void OnTriggerEnter(Collider other)
+	{
+		if (other.gameObject.tag == "Player")
+		{
+			((camelController) (user.GetComponent(typeof(camelController)))).movespeed = 0;
+			((camelController) (user.GetComponent(typeof(camelController)))).lmove = 0;
+			((camelController) (user.GetComponent(typeof(camelController)))).amove = 0;
+			((camelController) (user.GetComponent(typeof(camelController)))).collided = true;
+			((camelController) (user.GetComponent(typeof(camelController)))).noboost = true;
+			((Rigidbody) (user.GetComponent(typeof(Rigidbody)))).rigidbody.constraints = RigidbodyConstraints.FreezeAll;
+			camelController.rockr = true;
+			((Animator) (user.GetComponentInChildren(typeof(Animator)))).SetInteger("camelanim", 5);
+		}
+	}
+
+	public virtual void OnGUI()
+	{
+		bool active = true;
+		if (camelController.rockr == active)
+		{
+			GUI.DrawTexture(new Rect(0f, 0f, (float) Screen.width, (float) Screen.height), hit);
+		}
+	}
+
+	public virtual void Main()
+	{
+	}
+}

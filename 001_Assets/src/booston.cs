@@ -1,0 +1,73 @@
+using System;
+using System.Collections;
+using UnityEngine;
+
+[Serializable]
+public class booston : MonoBehaviour
+{
+	public bool bck;
+
+	public GUISkin boosttex;
+
+	public GUIStyle boosttex1;
+
+	public int boostspeed;
+
+	public int bst;
+
+	[NonSerialized]
+	public static bool x;
+
+	public GameObject c;
+
+	public bool booststarted;
+
+	public bool bn;
+
+	public bool nb;
+
+	public virtual void Start()
+	{
+		boosttex1 = boosttex.GetStyle("boosttex");
+		c = GameObject.Find("Player_Camel");
+		x = false;
+		bn = false;
+	}
+
+	public virtual void Update()
+	{
+		bst = usercontroller.bcount;
+		nb = ((camelController) (c.GetComponent(typeof(camelController)))).noboost;
+		if (bst >= 1)
+		{
+			bck = true;
+		}
+		else
+		{
+			bck = false;
+		}
+	}
+
+	public virtual void OnGUI()
+	{
+		bool active = true;
+		if (((camelController) (c.GetComponent(typeof(camelController)))).c_started == active && bck == active && GUI.Button(new Rect((float) (Screen.width / 16), (float) (Screen.height / 2 + Screen.height / 4), (float) (Screen.width / 16), (float) (Screen.height / 4)), string.Empty, boosttex1) && !bn && !nb)
+		{
+			StartCoroutine(boost());
+		}
+	}
+
+	public virtual IEnumerator boost()
+	{
+		camelController.boostcheck = true;
+		bn = true;
+		usercontroller.bcount--;
+		yield return new WaitForSeconds(5f);
+		camelController.boostcheck = false;
+		bn = false;
+	}
+
+	public virtual void Main()
+	{
+	}
+}

@@ -1,0 +1,148 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class checkposition2 : MonoBehaviour
+{
+	public GameObject ai1;
+
+	public GameObject ai2;
+
+	public GameObject ai3;
+
+	public GameObject ai4;
+
+	public GameObject ai5;
+
+	public GameObject ai6;
+
+	public GameObject ai7;
+
+	public GameObject ai8;
+
+	public GameObject ai10;
+
+	public GameObject ai12;
+
+	public GameObject ai13;
+
+	public GameObject ai14;
+
+	public GameObject ai15;
+
+	public GameObject ai16;
+
+	public GameObject ai9;
+
+	public GameObject player;
+
+	public GameObject display;
+
+	public int userckcount;
+
+	public int ai1ckcount;
+
+	public int ai2ckcount;
+
+	public int ai3ckcount;
+
+	public int ai4ckcount;
+
+	public int ai5ckcount;
+
+	public int ai6ckcount;
+
+	public int ai7ckcount;
+
+	public int ai8ckcount;
+
+	public int ai10ckcount;
+
+	public int ai12ckcount;
+
+	public int ai13ckcount;
+
+	public int ai14ckcount;
+
+	public int ai15ckcount;
+
+	public int ai16ckcount;
+
+	public int ai9ckcount;
+
+	public int pos;
+
+	public virtual void Start()
+	{
+		ai1 = GameObject.Find("AI_Camel_1");
+		ai2 = GameObject.Find("AI_Camel_2");
+		ai3 = GameObject.Find("AI_Camel_3");
+		ai4 = GameObject.Find("AI_Camel_4");
+		ai5 = GameObject.Find("AI_Camel_5");
+		ai6 = GameObject.Find("AI_Camel_6");
+		ai7 = GameObject.Find("AI_Camel_7");
+		ai8 = GameObject.Find("AI_Camel_8");
+		ai10 = GameObject.Find("AI_Camel_1");
+		ai12 = GameObject.Find("AI_Camel_2");
+		ai13 = GameObject.Find("AI_Camel_3");
+		ai14 = GameObject.Find("AI_Camel_4");
+		ai15 = GameObject.Find("AI_Camel_5");
+		ai16 = GameObject.Find("AI_Camel_6");
+		ai9 = GameObject.Find("AI_Camel_9");
+		player = GameObject.Find("Player_Camel");
+		display = GameObject.Find("Display");
+	}
+
+	public virtual void Update()
+	{
+		ai1ckcount = ((aipos1) (ai1.GetComponent(typeof(aipos1)))).ck1;
+		ai2ckcount = ((aipos2) (ai2.GetComponent(typeof(aipos2)))).ck2;
+		ai3ckcount = ((aipos3) (ai3.GetComponent(typeof(aipos3)))).ck3;
+		ai4ckcount = ((aipos4) (ai4.GetComponent(typeof(aipos4)))).ck4;
+		ai5ckcount = ((aipos5) (ai5.GetComponent(typeof(aipos5)))).ck5;
+		ai6ckcount = ((aipos6) (ai6.GetComponent(typeof(aipos6)))).ck6;
+		ai7ckcount = ((aipos7) (ai7.GetComponent(typeof(aipos7)))).ck7;
+		ai8ckcount = ((aipos8) (ai8.GetComponent(typeof(aipos8)))).ck8;
+		ai10ckcount = ((aipos1) (ai1.GetComponent(typeof(aipos1)))).ck1;
+		ai12ckcount = ((aipos2) (ai2.GetComponent(typeof(aipos2)))).ck2;
+		ai13ckcount = ((aipos3) (ai3.GetComponent(typeof(aipos3)))).ck3;
+		ai14ckcount = ((aipos4) (ai4.GetComponent(typeof(aipos4)))).ck4;
+		ai15ckcount = ((aipos5) (ai5.GetComponent(typeof(aipos5)))).ck5;
+		ai16ckcount = ((aipos6) (ai6.GetComponent(typeof(aipos6)))).ck6;
+		ai9ckcount = ((aipos8) (ai8.GetComponent(typeof(aipos8)))).ck8;
+		userckcount = ((playerpos) (player.GetComponent(typeof(playerpos)))).ck;
+		UnityScript.Lang.Array array = new UnityScript.Lang.Array(new object[16]
+		{
+			userckcount,
+			ai1ckcount,
+			ai2ckcount,
+			ai3ckcount,
+			ai4ckcount,
+			ai5ckcount,
+			ai6ckcount,
+			ai7ckcount,
+			ai8ckcount,
+			ai9ckcount,
+			ai10ckcount,
+			ai12ckcount,
+			ai13ckcount,
+			ai14ckcount,
+			ai15ckcount,
+			ai16ckcount
+		});
+		array.Sort();
+		array.reverse();
+		for (int index = 0; index < 16; index++)
+		{
+			if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(array[index], userckcount))
+			{
+				pos = index;
+			}
+		}
+		((Position_Display2) (display.GetComponent(typeof(Position_Display2)))).position = pos + 1;
+	}
+
+	public virtual void Main()
+	{
+	}
+}

@@ -1,0 +1,153 @@
+using System;
+using System.Collections;
+using UnityEngine;
+
+[Serializable]
+public class gamestart : MonoBehaviour
+{
+	private bool one;
+
+	private bool two;
+
+	private bool three;
+
+	private bool go;
+
+	public bool gamestarted;
+
+	public Texture tex1;
+
+	public Texture tex2;
+
+	public Texture tex3;
+
+	public Texture texgo;
+
+	public GameObject player;
+
+	public GameObject ai1;
+
+	public GameObject ai2;
+
+	public GameObject ai3;
+
+	public GameObject ai4;
+
+	public GameObject ai5;
+
+	public GameObject ai6;
+
+	public GameObject ai7;
+
+	public GameObject ai8;
+
+	public GameObject h;
+
+	public GameObject d;
+
+	private bool showCountdown;
+
+	public virtual void Awake()
+	{
+		ai1 = GameObject.Find("AI_Camel_1");
+		ai2 = GameObject.Find("AI_Camel_2");
+		ai3 = GameObject.Find("AI_Camel_3");
+		ai4 = GameObject.Find("AI_Camel_4");
+		ai5 = GameObject.Find("AI_Camel_5");
+		ai6 = GameObject.Find("AI_Camel_6");
+		ai7 = GameObject.Find("AI_Camel_7");
+		ai8 = GameObject.Find("AI_Camel_8");
+		player = GameObject.Find("Player_Camel");
+		h = GameObject.Find("health");
+		d = GameObject.Find("Display");
+		((Animator) (player.GetComponentInChildren(typeof(Animator)))).SetInteger("camelanim", 5);
+		((Animator) (ai1.GetComponent(typeof(Animator)))).SetInteger("aianim", 1);
+		((Animator) (ai2.GetComponent(typeof(Animator)))).SetInteger("aianim", 1);
+		((Animator) (ai3.GetComponent(typeof(Animator)))).SetInteger("aianim", 1);
+		((Animator) (ai4.GetComponent(typeof(Animator)))).SetInteger("aianim", 1);
+		((Animator) (ai5.GetComponent(typeof(Animator)))).SetInteger("aianim", 1);
+		((Animator) (ai6.GetComponent(typeof(Animator)))).SetInteger("aianim", 1);
+		((Animator) (ai7.GetComponent(typeof(Animator)))).SetInteger("aianim", 1);
+		((Animator) (ai8.GetComponent(typeof(Animator)))).SetInteger("aianim", 1);
+		h.SetActive(false);
+		d.SetActive(false);
+	}
+
+	public virtual void Start()
+	{
+		StartCoroutine(getReady());
+	}
+
+	public virtual IEnumerator getReady()
+	{
+		showCountdown = true;
+		one = true;
+		yield return new WaitForSeconds(1.5f);
+		two = true;
+		one = false;
+		yield return new WaitForSeconds(1.5f);
+		three = true;
+		two = false;
+		one = false;
+		yield return new WaitForSeconds(1.5f);
+		go = true;
+		three = false;
+		two = false;
+		one = false;
+		yield return new WaitForSeconds(1.5f);
+		showCountdown = false;
+		gamestarted = true;
+	}
+
+	public virtual void OnGUI()
+	{
+		bool active = true;
+		if (showCountdown)
+		{
+			if (one == active)
+			{
+				GUI.DrawTexture(new Rect((float) (Screen.width / 2 - Screen.width / 8), (float) (Screen.height / 3), (float) (Screen.width / 4), (float) (Screen.height / 4)), tex1);
+			}
+			if (two == active)
+			{
+				GUI.DrawTexture(new Rect((float) (Screen.width / 2 - Screen.width / 8), (float) (Screen.height / 3), (float) (Screen.width / 4), (float) (Screen.height / 4)), tex2);
+			}
+			if (three == active)
+			{
+				GUI.DrawTexture(new Rect((float) (Screen.width / 2 - Screen.width / 8), (float) (Screen.height / 3), (float) (Screen.width / 4), (float) (Screen.height / 4)), tex3);
+			}
+			if (go == active)
+			{
+				GUI.DrawTexture(new Rect((float) (Screen.width / 2 - Screen.width / 8), (float) (Screen.height / 3), (float) (Screen.width / 4), (float) (Screen.height / 4)), texgo);
+			}
+		}
+		if (gamestarted)
+		{
+			h.SetActive(true);
+			d.SetActive(true);
+			((camelController) (player.GetComponent(typeof(camelController)))).c_started = true;
+			((AICarScript) (ai1.GetComponent(typeof(AICarScript)))).a_started = true;
+			((AICarScript) (ai2.GetComponent(typeof(AICarScript)))).a_started = true;
+			((AICarScript) (ai3.GetComponent(typeof(AICarScript)))).a_started = true;
+			((AICarScript) (ai4.GetComponent(typeof(AICarScript)))).a_started = true;
+			((AICarScript) (ai5.GetComponent(typeof(AICarScript)))).a_started = true;
+			((AICarScript) (ai6.GetComponent(typeof(AICarScript)))).a_started = true;
+			((AICarScript) (ai7.GetComponent(typeof(AICarScript)))).a_started = true;
+			((AICarScript) (ai8.GetComponent(typeof(AICarScript)))).a_started = true;
+			time_c.timeStarted = true;
+			((Animator) (player.GetComponentInChildren(typeof(Animator)))).SetInteger("camelanim", 0);
+			((Animator) (ai1.GetComponent(typeof(Animator)))).SetInteger("aianim", 0);
+			((Animator) (ai2.GetComponent(typeof(Animator)))).SetInteger("aianim", 0);
+			((Animator) (ai3.GetComponent(typeof(Animator)))).SetInteger("aianim", 0);
+			((Animator) (ai4.GetComponent(typeof(Animator)))).SetInteger("aianim", 0);
+			((Animator) (ai5.GetComponent(typeof(Animator)))).SetInteger("aianim", 0);
+			((Animator) (ai6.GetComponent(typeof(Animator)))).SetInteger("aianim", 0);
+			((Animator) (ai7.GetComponent(typeof(Animator)))).SetInteger("aianim", 0);
+			((Animator) (ai8.GetComponent(typeof(Animator)))).SetInteger("aianim", 0);
+		}
+	}
+
+	public virtual void Main()
+	{
+	}
+}
