@@ -36,6 +36,7 @@ public class EndTests : Game
 	// Reaching the finish first: diamonds x100, boosts x500, seconds left x5, the total and its stars; Next unlocks the next level.
 	[Theory]
 	[InlineData(1, "l1", "loadinglevel2", 2)]
+	[InlineData(2, "level2", "loadinglevel3", 3)]
 	[InlineData(3, "level3", "loadinglevel4", 4)]
 	[InlineData(4, "level4", "menu", 4)]
 	public void WinShowsTheScoreAndNextUnlocksTheNextLevel(int n, string level, string next, int stagelock)

@@ -119,6 +119,33 @@ public class RaceTests : Game
 		Assert.True(Shows("3/9"));
 	}
 
+	// The player in last place is ranked last in every level.
+	[Theory]
+	[InlineData("l1", "9/9")]
+	[InlineData("level2", "7/7")]
+	[InlineData("level3", "16/16")]
+	[InlineData("level4", "7/7")]
+	public void LastPlaceIsShownAsLast(string level, string place)
+	{
+		Race(level);
+		foreach (GameObject ai in Engine.Objects.Where(o => o.tag.StartsWith("ai")).ToList())
+			Run($"hit {ai.name} Checkpoint_1");
+		Assert.True(Shows(place));
+	}
+
+	// Level 3's camels 9, 10 and 12..16 count their own checkpoints, once each.
+	[Fact]
+	public void LevelThreeCountsEveryCamelOnce()
+	{
+		Race("level3");
+		foreach (int k in new[] { 9, 10, 12, 13, 14, 15, 16 })
+			Run($"hit AI_Camel_{k} Checkpoint_1", $"hit AI_Camel_{k} Checkpoint_2");
+		Run("hit Player_Camel Checkpoint_1");
+		Assert.True(Shows("8/16"));
+		Run("hit AI_Camel_1 Checkpoint_1", "hit AI_Camel_1 Checkpoint_2", "hit AI_Camel_1 Checkpoint_3");
+		Assert.True(Shows("9/16"));
+	}
+
 	[Fact]
 	public void DiamondsAndBoostsArePickedUp()
 	{

@@ -83,7 +83,7 @@ public class checkposition : MonoBehaviour
 		});
 		array.Sort();
 		array.reverse();
-		for (int index = 0; index < 8; index++)
+		for (int index = 0; index < 9; index++)
 		{
 			if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(array[index], userckcount))
 			{

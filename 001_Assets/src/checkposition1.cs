@@ -71,7 +71,7 @@ public class checkposition1 : MonoBehaviour
 		});
 		array.Sort();
 		array.reverse();
-		for (int index = 0; index < 6; index++)
+		for (int index = 0; index < 7; index++)
 		{
 			if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(array[index], userckcount))
 			{

@@ -21,7 +21,7 @@ public class finish2 : MonoBehaviour {
 		play=mainmenu3.GetStyle("play");
 		}
 	 void Update(){
-		stage2star=usercontroller.s1star;
+		stage2star=usercontroller.s2star;
 		}
 		void OnGUI () {
 				  if(level2win.level1finishs){
