@@ -108,8 +108,6 @@ namespace UnityEngine
 
 		static bool Live(MonoBehaviour b) => b.awoken && !b.destroyed && b.enabled && b.gameObject.activeInHierarchy;
 
-		static List<MonoBehaviour> Running() => objects.SelectMany(o => o.Behaviours()).Where(b => b.started).ToList();
-
 		public static void Frame()
 		{
 			Time.deltaTime = Step * Time.timeScale;
@@ -119,10 +117,12 @@ namespace UnityEngine
 					b.started = true;
 					Send(b, "Start");
 				}
-			foreach (MonoBehaviour b in Running())
+			// Only the start phase starts scripts, so the ones running stay the same for the rest of the frame.
+			List<MonoBehaviour> running = objects.SelectMany(o => o.Behaviours()).Where(b => b.started).ToList();
+			foreach (MonoBehaviour b in running)
 				if (Live(b))
 					Send(b, "Update");
-			foreach (MonoBehaviour b in Running())
+			foreach (MonoBehaviour b in running)
 				if (Live(b))
 					Send(b, "FixedUpdate");
 			foreach (Routine r in routines.ToList())
@@ -135,7 +135,7 @@ namespace UnityEngine
 					Send(i.owner, i.method);
 				}
 			GUI.lines = new List<GuiLine>();
-			foreach (MonoBehaviour b in Running())
+			foreach (MonoBehaviour b in running)
 				if (Live(b))
 					Send(b, "OnGUI");
 			Shown = GUI.lines;

@@ -68,8 +68,8 @@ namespace UnityEngine
 		public T GetComponent<T>() => components.OfType<T>().FirstOrDefault();
 		public Component GetComponent(Type type) => components.FirstOrDefault(type.IsInstanceOfType);
 		public T[] GetComponents<T>() => components.OfType<T>().ToArray();
-		public T GetComponentInChildren<T>() => Subtree().SelectMany(g => g.components).OfType<T>().FirstOrDefault();
-		public Component GetComponentInChildren(Type type) => Subtree().SelectMany(g => g.components).FirstOrDefault(type.IsInstanceOfType);
+		public T GetComponentInChildren<T>() => GetComponentsInChildren<T>().FirstOrDefault();
+		public Component GetComponentInChildren(Type type) => GetComponentsInChildren<Component>().FirstOrDefault(type.IsInstanceOfType);
 		public T[] GetComponentsInChildren<T>() => Subtree().SelectMany(g => g.components).OfType<T>().ToArray();
 
 		// Active objects only, as in Unity.
