@@ -23,13 +23,13 @@ public class EndTests : Game
 		Assert.True(Obj("GameElement").activeSelf);
 		Assert.True(time_c.timer < left);
 		Assert.False(Get<pausemenu>("Main Camera").enabled);
-		Run("tap pause", "wait 0.1", "tap pauserestart");
+		Run("tap pause", "tap pauserestart");
 		Assert.Equal("l1", Engine.Scene);
 		Assert.False(Get<camelController>("Player_Camel").c_started);
-		Run("wait 6.2", "tap pause", "wait 0.1", "tap pausemainmenu");
+		Run("wait 6.2", "tap pause", "tap pausemainmenu");
 		Assert.Equal("menu", Engine.Scene);
 		Race("l1");
-		Run("tap pause", "wait 0.1", "tap pauseexit");
+		Run("tap pause", "tap pauseexit");
 		Assert.True(Engine.Quitting);
 	}
 
@@ -79,7 +79,7 @@ public class EndTests : Game
 		Race("l1");
 		Run("hit Player_Camel Finish", "wait 0.1", "tap mainmenu");
 		Assert.Equal("menu", Engine.Scene);
-		Run("tap play", "tap right", "wait 0.1");
+		Run("tap play", "tap right");
 		Assert.False(Shows("locked"));
 		Run("tap play");
 		Assert.Equal("loadinglevel2", Engine.Scene);

@@ -35,12 +35,11 @@ public class MenuTests : Game
 	public void LevelSelectionArrowsStayBetweenOneAndFour()
 	{
 		Start("levelselection");
-		Run("tap left", "wait 0.1");
+		Run("tap left");
 		Assert.Equal(1, Get<levelselection>("levelselection").levels);
 		Assert.True(Shows("level1"));
 		for (int i = 0; i < 5; i++)
 			Run("tap right");
-		Run("wait 0.1");
 		Assert.Equal(4, Get<levelselection>("levelselection").levels);
 		Assert.True(Shows("level4"));
 	}
@@ -50,10 +49,10 @@ public class MenuTests : Game
 	{
 		usercontroller.s2star = 3;
 		Start("levelselection");
-		Run("tap right", "wait 0.1");
+		Run("tap right");
 		Assert.True(Shows("locked"));
 		Assert.Equal(3, Count("star_on"));
-		Run("tap play", "wait 0.1");
+		Run("tap play");
 		Assert.Equal("levelselection", Engine.Scene);
 		usercontroller.stagelock = 2;
 		Run("wait 0.1");
@@ -80,11 +79,11 @@ public class MenuTests : Game
 	public void HelpTurnsItsPagesAndHelpAndCreditsGoBack()
 	{
 		Start("help");
-		Run("tap right", "wait 0.1");
+		Run("tap right");
 		Assert.True(Shows("acce"));
-		Run("tap right", "wait 0.1");
+		Run("tap right");
 		Assert.True(Shows("brakes"));
-		Run("tap left", "wait 0.1");
+		Run("tap left");
 		Assert.True(Shows("acce"));
 		Run("tap backtex");
 		Assert.Equal("menu", Engine.Scene);
@@ -103,7 +102,7 @@ public class MenuTests : Game
 		Assert.True(Shows("noleft"));
 		Run("tap rightarrow");
 		Assert.Equal("camel1blue", robot.material.name);
-		Run("tap rightarrow", "tap rightarrow", "wait 0.1");
+		Run("tap rightarrow", "tap rightarrow");
 		Assert.True(Shows("noright"));
 		Run("tap noright");
 		Assert.Equal("camel1brown", robot.material.name);

@@ -111,14 +111,9 @@ namespace UnityEngine
 		public static void Frame()
 		{
 			Time.deltaTime = Step * Time.timeScale;
-			foreach (MonoBehaviour b in objects.SelectMany(o => o.Behaviours()).ToList())
-				if (!b.started && Live(b))
-				{
-					b.started = true;
-					Send(b, "Start");
-				}
-			// Only the start phase starts scripts, so the ones running stay the same for the rest of the frame.
-			List<MonoBehaviour> running = objects.SelectMany(o => o.Behaviours()).Where(b => b.started).ToList();
+			bool tapped = GUI.tap != null;
+			// Only the start phase starts scripts, so the ones running stay the same until the repaint.
+			List<MonoBehaviour> running = Begin();
 			foreach (MonoBehaviour b in running)
 				if (Live(b))
 					Send(b, "Update");
@@ -134,12 +129,11 @@ namespace UnityEngine
 					i.next = i.next + i.rate < now ? now + i.rate : i.next + i.rate;
 					Send(i.owner, i.method);
 				}
-			GUI.lines = new List<GuiLine>();
-			foreach (MonoBehaviour b in running)
-				if (Live(b))
-					Send(b, "OnGUI");
-			Shown = GUI.lines;
+			Paint(running);
 			GUI.tap = null;
+			// In a tap's frame, Unity's repaint follows the pass that handled the tap, and is what the player sees.
+			if (tapped)
+				Paint(Begin());
 			foreach (Object o in doomed.ToList())
 				Remove(o);
 			doomed.Clear();
@@ -152,6 +146,28 @@ namespace UnityEngine
 			}
 			now += Time.deltaTime;
 			frame++;
+		}
+
+		// Start for the scripts that are live and have not started; then all the started ones.
+		static List<MonoBehaviour> Begin()
+		{
+			foreach (MonoBehaviour b in objects.SelectMany(o => o.Behaviours()).ToList())
+				if (!b.started && Live(b))
+				{
+					b.started = true;
+					Send(b, "Start");
+				}
+			return objects.SelectMany(o => o.Behaviours()).Where(b => b.started).ToList();
+		}
+
+		// One OnGUI pass, which is the screen.
+		static void Paint(List<MonoBehaviour> running)
+		{
+			GUI.lines = new List<GuiLine>();
+			foreach (MonoBehaviour b in running)
+				if (Live(b))
+					Send(b, "OnGUI");
+			Shown = GUI.lines;
 		}
 
 		// That many seconds of frames.
