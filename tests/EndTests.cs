@@ -85,29 +85,41 @@ public class EndTests : Game
 		Assert.Equal("loadinglevel2", Engine.Scene);
 	}
 
+	// The host as its own process in that folder, where it keeps PlayerPrefs.txt: what it prints.
+	static string Play(string folder, string scene, string input)
+	{
+		var start = new ProcessStartInfo("dotnet", $"\"{Path.Combine(AppContext.BaseDirectory, "Host.dll")}\" {scene}")
+		{
+			WorkingDirectory = folder, RedirectStandardInput = true, RedirectStandardOutput = true, RedirectStandardError = true
+		};
+		using Process host = Process.Start(start);
+		host.StandardInput.Write(input);
+		host.StandardInput.Close();
+		var log = host.StandardError.ReadToEndAsync();
+		string screen = host.StandardOutput.ReadToEnd();
+		host.WaitForExit();
+		Assert.DoesNotContain("Exception", log.Result);
+		return screen;
+	}
+
 	[Fact]
 	public void LevelOneFinishSavesProgressThatIsThereAfterARestart()
 	{
 		string folder = Directory.CreateTempSubdirectory().FullName;
-		string Play(string scene, string input)
-		{
-			var start = new ProcessStartInfo("dotnet", $"\"{Path.Combine(AppContext.BaseDirectory, "Host.dll")}\" {scene}")
-			{
-				WorkingDirectory = folder, RedirectStandardInput = true, RedirectStandardOutput = true, RedirectStandardError = true
-			};
-			using Process host = Process.Start(start);
-			host.StandardInput.Write(input);
-			host.StandardInput.Close();
-			var log = host.StandardError.ReadToEndAsync();
-			string screen = host.StandardOutput.ReadToEnd();
-			host.WaitForExit();
-			Assert.DoesNotContain("Exception", log.Result);
-			return screen;
-		}
-		Play("l1", "wait 6.2\nhit Player_Camel Diamond_1\nhit Player_Camel Diamond_2\nhit Player_Camel Boost_1\nhit Player_Camel Finish\n");
-		string store = Play("menu", "tap shop\n");
+		Play(folder, "l1", "wait 6.2\nhit Player_Camel Diamond_1\nhit Player_Camel Diamond_2\nhit Player_Camel Boost_1\nhit Player_Camel Finish\n");
+		string store = Play(folder, "menu", "tap shop\n");
 		Assert.Contains("Label :\t2 ", store);
 		Assert.Contains("Label :\t1 ", store);
+		Directory.Delete(folder, true);
+	}
+
+	[Fact]
+	public void GameStartedAtARaceKeepsTheSavedProgressAndWhatItWins()
+	{
+		string folder = Directory.CreateTempSubdirectory().FullName;
+		File.WriteAllLines(Path.Combine(folder, PlayerPrefs.FileName), new[] { "stagelock=2", "dcount=9", "s1star=3" });
+		string menu = Play(folder, "level2", "wait 6.2\nhit Player_Camel Finish\nwait 0.1\ntap mainmenu\nshow usercontroller\n");
+		Assert.Contains("stagelock=3 bcount=0 dcount=9 s1star=3 s2star=2 ", menu);
 		Directory.Delete(folder, true);
 	}
 

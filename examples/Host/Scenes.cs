@@ -18,8 +18,8 @@ public static class Scenes
 			Make("mainmenu", null, typeof(mainmenu));
 			Make("usercontroller", null, typeof(usercontroller));
 		});
-		Add("levelselection", () => Make("levelselection", null, typeof(levelselection)));
-		Add("store", () => Make("store", null, typeof(store)));
+		Add("levelselection", () => Make("levelselection", null, typeof(levelselection), typeof(usercontroller)));
+		Add("store", () => Make("store", null, typeof(store), typeof(usercontroller)));
 		Add("help", () => Make("help", null, typeof(help)));
 		Add("Credits", () => Make("credits", null, typeof(credits)));
 		Add("camelselection", () =>
@@ -27,11 +27,11 @@ public static class Scenes
 			Make("camelselection", null, typeof(camelselection));
 			Make("Robot", null, typeof(Renderer));
 		});
-		Add("Loading", () => Make("Loading_1", null, typeof(Loading_1)));
+		Add("Loading", () => Make("Loading_1", null, typeof(Loading_1), typeof(usercontroller)));
 		for (int n = 1; n <= 4; n++)
 		{
 			string loading = "Loading_" + n;
-			Add("loadinglevel" + n, () => Make(loading, null, Game(loading)));
+			Add("loadinglevel" + n, () => Make(loading, null, Game(loading), typeof(usercontroller)));
 		}
 		Add("l1", () => Race(1, new[] { 1, 2, 3, 4, 5, 6, 7, 8 }, new[] { 1, 2, 3, 4, 5, 6, 7, 8 }));
 		Add("level2", () => Race(2, new[] { 1, 2, 3, 4, 5, 6 }, new[] { 1, 2, 3, 4, 5, 6 }));
@@ -109,8 +109,9 @@ public static class Scenes
 		GameObject finish = At(Make("Finish", null, Game("level" + n + "win"), Game("finish" + n)), 0, 2000);
 		Set(finish, Game("level" + n + "win"), "gt", ge);
 		Set(finish, Game("finish" + n), "gt", ge);
+		GameObject user = Make("usercontroller", null, typeof(usercontroller));
 		if (n == 1)
-			Set(finish, typeof(level1win), "u", Make("usercontroller", null, typeof(usercontroller)));
+			Set(finish, typeof(level1win), "u", user);
 	}
 
 	static GameObject Make(string name, GameObject parent, params Type[] components)
