@@ -25,6 +25,7 @@ public class EndTests : Game
 		Assert.False(Get<pausemenu>("Main Camera").enabled);
 		Run("tap pause", "tap pauserestart");
 		Assert.Equal("l1", Engine.Scene);
+		Assert.Equal(180, time_c.timer);
 		Assert.False(Get<camelController>("Player_Camel").c_started);
 		Run("wait 6.2", "tap pause", "tap pausemainmenu");
 		Assert.Equal("menu", Engine.Scene);

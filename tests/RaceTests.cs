@@ -171,16 +171,21 @@ public class RaceTests : Game
 		Assert.True(camelController.boostcheck);
 	}
 
-	[Fact]
-	public void StoneStopsTheCamelAndRespawnPutsItBackAtItsLastCheckpoint()
+	[Theory]
+	[InlineData("l1")]
+	[InlineData("level2")]
+	[InlineData("level3")]
+	[InlineData("level4")]
+	public void StoneStopsTheCamelAndRespawnPutsItBackAtItsLastCheckpoint(string level)
 	{
-		Race("l1");
+		Race(level);
 		Run("hit Player_Camel Checkpoint_1", "hit Player_Camel Checkpoint_2", "hit Player_Camel Stone");
 		camelController camel = Get<camelController>("Player_Camel");
 		Assert.True(camel.collided && camelController.rockr);
 		Assert.True(Shows("hit") && Shows("replay"));
 		Run("hold accelerate 1");
 		Assert.Equal(0, camel.transform.position.z);
+		Assert.Equal(5, Get<Animator>("Bip001").GetInteger("camelanim"));
 		Run("tap replay");
 		Assert.Equal(1000, camel.transform.position.z);
 		Assert.False(camel.collided || camelController.rockr);
@@ -242,6 +247,8 @@ public class RaceTests : Game
 		Run("wait 1");
 		Assert.Equal(0, time_c3.timer);
 		Assert.Equal(0, time_c3.tm4);
+		Run("tap pause", "tap pauserestart");
+		Assert.Equal(40, time_c3.timer);
 	}
 
 	[Fact]

@@ -121,7 +121,7 @@ public class gamestart : MonoBehaviour
 				GUI.DrawTexture(new Rect((float) (Screen.width / 2 - Screen.width / 8), (float) (Screen.height / 3), (float) (Screen.width / 4), (float) (Screen.height / 4)), texgo);
 			}
 		}
-		if (gamestarted)
+		if (gamestarted && !((camelController) (player.GetComponent(typeof(camelController)))).c_started)
 		{
 			h.SetActive(true);
 			d.SetActive(true);

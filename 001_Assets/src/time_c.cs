@@ -8,6 +8,7 @@ public class time_c : MonoBehaviour {
 	public static bool timeStarted;
 
 	void Start () {
+		timer = 180;
 		tl = true;
 		timeStarted = false;
 	}

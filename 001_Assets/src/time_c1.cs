@@ -8,6 +8,7 @@ public class time_c1 : MonoBehaviour {
 	public GameObject player;
 
 	void Start () {
+		timer = 180;
 		tl = true;
 		player = GameObject.Find ("Player_Camel");
 	}

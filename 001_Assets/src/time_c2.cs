@@ -8,6 +8,7 @@ public class time_c2 : MonoBehaviour {
 	public GameObject player;
 
 	void Start () {
+		timer = 240;
 		tl = true;
 		player = GameObject.Find ("Player_Camel");
 	}

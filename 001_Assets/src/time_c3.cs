@@ -9,6 +9,7 @@ public class time_c3 : MonoBehaviour {
 	public GameObject player;
 
 	void Start () {
+		timer = 40;
 		tl = true;
 		player = GameObject.Find ("Player_Camel");
 	}

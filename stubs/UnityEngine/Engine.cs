@@ -84,7 +84,7 @@ namespace UnityEngine
 				Wake(go, false);
 		}
 
-		// Awake (and UnityScript's Main) the first time an object is active, then OnEnable.
+		// Awake the first time an object is active, then OnEnable. Main is not called: these are C# behaviours.
 		internal static void Wake(GameObject go, bool again)
 		{
 			if (building)
@@ -97,7 +97,6 @@ namespace UnityEngine
 				{
 					b.awoken = true;
 					Send(b, "Awake");
-					Send(b, "Main");
 				}
 				else if (!again)
 					continue;

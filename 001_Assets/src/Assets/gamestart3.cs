@@ -85,7 +85,7 @@ ai8.GetComponent<Animator>().SetInteger("aianim",1);
            		if(go == true)
 						GUI.DrawTexture(new Rect(Screen.width/2-Screen.width/16,Screen.height/2,Screen.width/8,Screen.height/8), texgo);
       }
-	  if(gamestarted)
+	  if(gamestarted && !player.GetComponent<camelController>().c_started)
 	  {
 player.GetComponent<camelController>().c_started=true;
 ai1.GetComponent<AICarScript>().a_started=true;

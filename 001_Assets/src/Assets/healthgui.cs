@@ -22,7 +22,7 @@ public class healthg : MonoBehaviour
     public bool sta;
     public int HEALTH = 800;
      public void Start () {
-
+        InvokeRepeating("subtract",2,1);
     }
 
      public void Update () {
@@ -139,6 +139,5 @@ else if(ck==2) {
 
 public void Main () 
 {
-InvokeRepeating("subtract",2,1);
  }
 }
