@@ -44,13 +44,7 @@ public class EndTests : Game
 	{
 		Race(level);
 		Run("hit Player_Camel Diamond_1", "hit Player_Camel Diamond_2", "hit Player_Camel Boost_1");
-		switch (n)
-		{
-			case 1: time_c.timer = 100; break;
-			case 2: time_c1.timer = 100; break;
-			case 3: time_c2.timer = 100; break;
-			default: time_c3.timer = 100; break;
-		}
+		Clock(n, 100);
 		Run("hit Player_Camel Finish", "wait 0.1");
 		Assert.False(Obj("GameElement").activeSelf);
 		foreach (string label in new[] { "\t2\t\tX", ":\t200", "\t1\t\tX", ":\t500", "01:40\tX", ":\t500", "\t:\t1200" })
@@ -62,10 +56,36 @@ public class EndTests : Game
 		Assert.Equal(stagelock, usercontroller.stagelock);
 	}
 
+	// Sets the seconds left on level n's race clock.
+	static void Clock(int n, float seconds)
+	{
+		switch (n)
+		{
+			case 1: time_c.timer = seconds; break;
+			case 2: time_c1.timer = seconds; break;
+			case 3: time_c2.timer = seconds; break;
+			default: time_c3.timer = seconds; break;
+		}
+	}
+
+	// A total above 5000 (1200 seconds left x5) earns all five stars.
+	[Theory]
+	[InlineData(1, "l1")]
+	[InlineData(2, "level2")]
+	[InlineData(3, "level3")]
+	[InlineData(4, "level4")]
+	public void TopScoreEarnsFiveStars(int n, string level)
+	{
+		Race(level);
+		Clock(n, 1200);
+		Run("hit Player_Camel Finish", "wait 0.1");
+		Assert.Equal(5, Count("star_on"));
+	}
+
 	[Fact]
 	public void StarsFollowTheScore()
 	{
-		foreach (var (seconds, stars) in new[] { (60f, 1), (360f, 3), (600f, 4), (900f, 5) })
+		foreach (var (seconds, stars) in new[] { (60f, 1), (360f, 3), (600f, 4) })
 		{
 			Race("l1");
 			time_c.timer = seconds;

@@ -83,7 +83,12 @@ public class MenuTests : Game
 		Assert.True(Shows("acce"));
 		Run("tap right");
 		Assert.True(Shows("brakes"));
-		Run("tap left");
+		foreach (string page in new[] { "pause", "respawns", "steers", "acce" })
+		{
+			Run("tap right");
+			Assert.True(Shows(page), page);
+		}
+		Run("tap right", "tap left");
 		Assert.True(Shows("acce"));
 		Run("tap backtex");
 		Assert.Equal("menu", Engine.Scene);

@@ -213,9 +213,12 @@ public class RaceTests : Game
 		Run("leave Player_Camel Pole");
 		Assert.Equal(210, camel.movespeed);
 		Assert.False(camel.collided);
+		Run("hit AI_Camel_1 Water");
+		Assert.False(Shows("watertexts"));
 		Run("hit Player_Camel Water");
 		Assert.True(Shows("watertexts"));
 		Run("tap Resets");
+		Assert.False(Shows("watertexts"));
 		Assert.Equal("(79.3, -33.2, 966.4)", Obj("Camero").transform.position.ToString());
 		Assert.Equal("(79.3, -33.2, 966.4)", Obj("Player_Camel").transform.position.ToString());
 	}

@@ -72,7 +72,7 @@ public class finish4 : MonoBehaviour {
 			{
 				usercontroller.s4star = 4;
 			}
-			if (totalscore >= 0 && totalscore >= 3500 && totalscore <= 5000)
+			if (totalscore >= 0 && totalscore >= 3500)
 			{
 				usercontroller.s4star = 5;
 			}

@@ -62,7 +62,7 @@ public class Finish1 : MonoBehaviour {
 			if(totalscore >= 2500 && totalscore <= 3500){
 				usercontroller.s1star = 4;
 			}
-			if(totalscore >= 3500 && totalscore <= 5000){
+			if(totalscore >= 3500){
 				usercontroller.s1star = 5;
 			}
 			if(GUI.Button(new Rect(Screen.width/2+Screen.width/4, Screen.height/2 + Screen.height/3 + Screen.width/64, Screen.width/3,Screen.height/6),  string.Empty, play)){

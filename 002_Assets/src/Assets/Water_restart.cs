@@ -20,7 +20,8 @@ public class Water_restart : MonoBehaviour {
 		
 	}
 	void OnCollisionEnter(Collision other){
-		displaytext=true;
+		if(other.gameObject.tag=="Player")
+			displaytext=true;
 	}
 	
 
@@ -36,5 +37,6 @@ public class Water_restart : MonoBehaviour {
 	}
 	void reset(){
 			gvb.transform.position = forresets;
+			displaytext=false;
 	}
 }

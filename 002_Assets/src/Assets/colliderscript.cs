@@ -24,9 +24,10 @@ using UnityEngine;
 		
 	}
 	void OnCollisionEnter(Collision other){
-		if(other.gameObject.tag=="Player"){
+		if(other.gameObject.tag=="Player" && !level1finishs){
 				
 				level1finishs = true;
+				timecount = time_c.timer;
 				powerups.totaldiamonds+=diamondcount;	//powerups stores the count of diamonds and extra boosters	
 				powerups.totalboosts += boostcount;	//same as above but for boosters
 				
@@ -48,7 +49,7 @@ using UnityEngine;
 		GUI.DrawTexture(new Rect(Screen.width/2+Screen.width/24,Screen.height/3+Screen.height/36,Screen.width/16,Screen.height/14),booster);
 		GUI.Label(new Rect(Screen.width/2,Screen.height/2+Screen.height/36,Screen.width/36,Screen.height/36),"\t"+niceTime+"\tX\t\t\t\t\t\t:\t"+timecount*30,ngs);
 		GUI.DrawTexture(new Rect(Screen.width/2+Screen.width/24,Screen.height/2,Screen.width/10,Screen.height/8),stopwatch);
-		GUI.Label(new Rect(Screen.width/2,Screen.height/2+Screen.height/36,Screen.width/36,Screen.height/36),"\t\t:\t"+(timecount*30+boostcount*500+diamondcount*100),ngs);
+		GUI.Label(new Rect(Screen.width/2,Screen.height/2+Screen.height/6+Screen.height/36,Screen.width/36,Screen.height/36),"\t\t:\t"+(timecount*30+boostcount*500+diamondcount*100),ngs);
 		
 		}
 	}

@@ -57,7 +57,7 @@ public class correction : MonoBehaviour {
 		transform.rotation = Quaternion.RotateTowards(transform.rotation,newRotation, aiturnspeed);
 		turnangle = Quaternion.RotateTowards(transform.rotation,newRotation, aiturnspeed);
 		
-		transform.position += new Vector3(1,0,0);
+		transform.position += transform.forward * aispeed;
 		
 		rcheck = relativePos.magnitude;
 		cx=x1; cy=y1; cz=z1;

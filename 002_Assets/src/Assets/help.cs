@@ -32,7 +32,7 @@ public class help : MonoBehaviour
 	
 	private void OnGUI()
 	{
-		if (next > 2)
+		if (next > 5)
 		{
 			next = 1;
 		}

@@ -107,7 +107,7 @@ public class finish1 : MonoBehaviour
                 usercontroller.s1star = 4;
 
             }
-            if (totalscore >= 3500 && totalscore <= 5000)
+            if (totalscore >= 3500)
             {
                 usercontroller.s1star = 5;
 

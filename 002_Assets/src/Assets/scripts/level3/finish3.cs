@@ -60,7 +60,7 @@ public class finish3 : MonoBehaviour {
 			{
 				usercontroller.s3star = 4;
 			}
-			if(totalscore >= 3500 && totalscore <= 5000)
+			if(totalscore >= 3500)
 			{
 				usercontroller.s3star = 5;
 			}
