@@ -28,9 +28,6 @@ public abstract class Game : IDisposable
 		camelController.buttonpressed = camelController.boostcheck = false;
 		camelController.rockr = camelController.colliderl = camelController.colliderr = false;
 		finish1.totalboost = finish2.totalboost = finish3.totalboost = finish4.totalboost = 0;
-		time_c.timer = time_c1.timer = 180;
-		time_c2.timer = 240;
-		time_c3.timer = 40;
 		Engine.Quitting = false;
 		Engine.Errors.Clear();
 	}
