@@ -26,21 +26,21 @@ public class STONE : MonoBehaviour
 	{
 		user = GameObject.Find("Player_Camel");
 		blink = GameObject.Find("Bip001");
-		anim = (Animator) (user.GetComponentInChildren(typeof(Animator)));
+		anim = user.GetComponentInChildren<Animator>();
 	}
 
 	public virtual void OnTriggerEnter(Collider other)
 	{
 		if (other.gameObject.tag == "Player")
 		{
-			((camelController) (user.GetComponent(typeof(camelController)))).movespeed = 0;
-			((camelController) (user.GetComponent(typeof(camelController)))).lmove = 0;
-			((camelController) (user.GetComponent(typeof(camelController)))).amove = 0;
-			((camelController) (user.GetComponent(typeof(camelController)))).collided = true;
-			((camelController) (user.GetComponent(typeof(camelController)))).noboost = true;
-			((Rigidbody) (user.GetComponent(typeof(Rigidbody)))).rigidbody.constraints = RigidbodyConstraints.FreezeAll;
+			user.GetComponent<camelController>().movespeed = 0;
+			user.GetComponent<camelController>().lmove = 0;
+			user.GetComponent<camelController>().amove = 0;
+			user.GetComponent<camelController>().collided = true;
+			user.GetComponent<camelController>().noboost = true;
+			user.GetComponent<Rigidbody>().rigidbody.constraints = RigidbodyConstraints.FreezeAll;
 			camelController.rockr = true;
-			((Animator) (user.GetComponentInChildren(typeof(Animator)))).SetInteger("camelanim", 5);
+			user.GetComponentInChildren<Animator>().SetInteger("camelanim", 5);
 		}
 	}
 

@@ -37,7 +37,7 @@ public class booston : MonoBehaviour
 	public virtual void Update()
 	{
 		bst = usercontroller.bcount;
-		nb = ((camelController) (c.GetComponent(typeof(camelController)))).noboost;
+		nb = c.GetComponent<camelController>().noboost;
 		if (bst >= 1)
 		{
 			bck = true;
@@ -51,7 +51,7 @@ public class booston : MonoBehaviour
 	public virtual void OnGUI()
 	{
 		bool active = true;
-		if (((camelController) (c.GetComponent(typeof(camelController)))).c_started == active && bck == active && GUI.Button(new Rect((float) (Screen.width / 16), (float) (Screen.height / 2 + Screen.height / 4), (float) (Screen.width / 16), (float) (Screen.height / 4)), string.Empty, boosttex1) && !bn && !nb)
+		if (c.GetComponent<camelController>().c_started == active && bck == active && GUI.Button(new Rect((float) (Screen.width / 16), (float) (Screen.height / 2 + Screen.height / 4), (float) (Screen.width / 16), (float) (Screen.height / 4)), string.Empty, boosttex1) && !bn && !nb)
 		{
 			StartCoroutine(boost());
 		}

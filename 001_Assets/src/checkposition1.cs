@@ -52,13 +52,13 @@ public class checkposition1 : MonoBehaviour
 
 	public virtual void Update()
 	{
-		ai1ckcount = ((aipos1) (ai1.GetComponent(typeof(aipos1)))).ck1;
-		ai2ckcount = ((aipos2) (ai2.GetComponent(typeof(aipos2)))).ck2;
-		ai3ckcount = ((aipos3) (ai3.GetComponent(typeof(aipos3)))).ck3;
-		ai4ckcount = ((aipos4) (ai4.GetComponent(typeof(aipos4)))).ck4;
-		ai5ckcount = ((aipos5) (ai5.GetComponent(typeof(aipos5)))).ck5;
-		ai6ckcount = ((aipos6) (ai6.GetComponent(typeof(aipos6)))).ck6;
-		userckcount = ((playerpos) (player.GetComponent(typeof(playerpos)))).ck;
+		ai1ckcount = ai1.GetComponent<aipos1>().ck1;
+		ai2ckcount = ai2.GetComponent<aipos2>().ck2;
+		ai3ckcount = ai3.GetComponent<aipos3>().ck3;
+		ai4ckcount = ai4.GetComponent<aipos4>().ck4;
+		ai5ckcount = ai5.GetComponent<aipos5>().ck5;
+		ai6ckcount = ai6.GetComponent<aipos6>().ck6;
+		userckcount = player.GetComponent<playerpos>().ck;
 		UnityScript.Lang.Array array = new UnityScript.Lang.Array(new object[7]
 		{
 			userckcount,
@@ -78,7 +78,7 @@ public class checkposition1 : MonoBehaviour
 				pos = index;
 			}
 		}
-		((Position_Display1) (display.GetComponent(typeof(Position_Display1)))).position = pos + 1;
+		display.GetComponent<Position_Display1>().position = pos + 1;
 	}
 
 	public virtual void Main()

@@ -95,22 +95,22 @@ public class checkposition2 : MonoBehaviour
 
 	public virtual void Update()
 	{
-		ai1ckcount = ((aipos1) (ai1.GetComponent(typeof(aipos1)))).ck1;
-		ai2ckcount = ((aipos2) (ai2.GetComponent(typeof(aipos2)))).ck2;
-		ai3ckcount = ((aipos3) (ai3.GetComponent(typeof(aipos3)))).ck3;
-		ai4ckcount = ((aipos4) (ai4.GetComponent(typeof(aipos4)))).ck4;
-		ai5ckcount = ((aipos5) (ai5.GetComponent(typeof(aipos5)))).ck5;
-		ai6ckcount = ((aipos6) (ai6.GetComponent(typeof(aipos6)))).ck6;
-		ai7ckcount = ((aipos7) (ai7.GetComponent(typeof(aipos7)))).ck7;
-		ai8ckcount = ((aipos8) (ai8.GetComponent(typeof(aipos8)))).ck8;
-		ai10ckcount = ((aipos1) (ai10.GetComponent(typeof(aipos1)))).ck1;
-		ai12ckcount = ((aipos2) (ai12.GetComponent(typeof(aipos2)))).ck2;
-		ai13ckcount = ((aipos3) (ai13.GetComponent(typeof(aipos3)))).ck3;
-		ai14ckcount = ((aipos4) (ai14.GetComponent(typeof(aipos4)))).ck4;
-		ai15ckcount = ((aipos5) (ai15.GetComponent(typeof(aipos5)))).ck5;
-		ai16ckcount = ((aipos6) (ai16.GetComponent(typeof(aipos6)))).ck6;
-		ai9ckcount = ((aipos8) (ai9.GetComponent(typeof(aipos8)))).ck8;
-		userckcount = ((playerpos) (player.GetComponent(typeof(playerpos)))).ck;
+		ai1ckcount = ai1.GetComponent<aipos1>().ck1;
+		ai2ckcount = ai2.GetComponent<aipos2>().ck2;
+		ai3ckcount = ai3.GetComponent<aipos3>().ck3;
+		ai4ckcount = ai4.GetComponent<aipos4>().ck4;
+		ai5ckcount = ai5.GetComponent<aipos5>().ck5;
+		ai6ckcount = ai6.GetComponent<aipos6>().ck6;
+		ai7ckcount = ai7.GetComponent<aipos7>().ck7;
+		ai8ckcount = ai8.GetComponent<aipos8>().ck8;
+		ai10ckcount = ai10.GetComponent<aipos1>().ck1;
+		ai12ckcount = ai12.GetComponent<aipos2>().ck2;
+		ai13ckcount = ai13.GetComponent<aipos3>().ck3;
+		ai14ckcount = ai14.GetComponent<aipos4>().ck4;
+		ai15ckcount = ai15.GetComponent<aipos5>().ck5;
+		ai16ckcount = ai16.GetComponent<aipos6>().ck6;
+		ai9ckcount = ai9.GetComponent<aipos8>().ck8;
+		userckcount = player.GetComponent<playerpos>().ck;
 		UnityScript.Lang.Array array = new UnityScript.Lang.Array(new object[16]
 		{
 			userckcount,
@@ -139,7 +139,7 @@ public class checkposition2 : MonoBehaviour
 				pos = index;
 			}
 		}
-		((Position_Display2) (display.GetComponent(typeof(Position_Display2)))).position = pos + 1;
+		display.GetComponent<Position_Display2>().position = pos + 1;
 	}
 
 	public virtual void Main()

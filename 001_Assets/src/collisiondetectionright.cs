@@ -23,13 +23,13 @@ public class collisiondetectionright : MonoBehaviour
 	{
 		if (other.gameObject.tag == "Player")
 		{
-			((camelController) (user.GetComponent(typeof(camelController)))).movespeed = 0;
-			((camelController) (user.GetComponent(typeof(camelController)))).lmove = 0;
-			((camelController) (user.GetComponent(typeof(camelController)))).amove = 0;
-			((camelController) (user.GetComponent(typeof(camelController)))).collided = true;
-			((camelController) (user.GetComponent(typeof(camelController)))).noboost = true;
-			((Rigidbody) (user.GetComponent(typeof(Rigidbody)))).rigidbody.constraints = RigidbodyConstraints.FreezeAll;
-			((Animator) (user.GetComponentInChildren(typeof(Animator)))).SetInteger("camelanim", 5);
+			user.GetComponent<camelController>().movespeed = 0;
+			user.GetComponent<camelController>().lmove = 0;
+			user.GetComponent<camelController>().amove = 0;
+			user.GetComponent<camelController>().collided = true;
+			user.GetComponent<camelController>().noboost = true;
+			user.GetComponent<Rigidbody>().rigidbody.constraints = RigidbodyConstraints.FreezeAll;
+			user.GetComponentInChildren<Animator>().SetInteger("camelanim", 5);
 			camelController.colliderr = true;
 		}
 	}

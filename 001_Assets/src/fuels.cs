@@ -26,9 +26,7 @@ public class fuelpower : MonoBehaviour
 		if (col.gameObject.transform.parent.gameObject.name == "Camero" && !iscount)
 		{
 			iscount = true;
-			healthg health = (healthg) (hl.GetComponent(typeof(healthg)));
-			int current = health.HEALTH;
-			health.HEALTH = current + 100;
+			hl.GetComponent<healthg>().HEALTH += 100;
 			Destroy(gameObject);
 		}
 	}

@@ -60,15 +60,15 @@ public class gamestart : MonoBehaviour
 		player = GameObject.Find("Player_Camel");
 		h = GameObject.Find("health");
 		d = GameObject.Find("Display");
-		((Animator) (player.GetComponentInChildren(typeof(Animator)))).SetInteger("camelanim", 5);
-		((Animator) (ai1.GetComponent(typeof(Animator)))).SetInteger("aianim", 1);
-		((Animator) (ai2.GetComponent(typeof(Animator)))).SetInteger("aianim", 1);
-		((Animator) (ai3.GetComponent(typeof(Animator)))).SetInteger("aianim", 1);
-		((Animator) (ai4.GetComponent(typeof(Animator)))).SetInteger("aianim", 1);
-		((Animator) (ai5.GetComponent(typeof(Animator)))).SetInteger("aianim", 1);
-		((Animator) (ai6.GetComponent(typeof(Animator)))).SetInteger("aianim", 1);
-		((Animator) (ai7.GetComponent(typeof(Animator)))).SetInteger("aianim", 1);
-		((Animator) (ai8.GetComponent(typeof(Animator)))).SetInteger("aianim", 1);
+		player.GetComponentInChildren<Animator>().SetInteger("camelanim", 5);
+		ai1.GetComponent<Animator>().SetInteger("aianim", 1);
+		ai2.GetComponent<Animator>().SetInteger("aianim", 1);
+		ai3.GetComponent<Animator>().SetInteger("aianim", 1);
+		ai4.GetComponent<Animator>().SetInteger("aianim", 1);
+		ai5.GetComponent<Animator>().SetInteger("aianim", 1);
+		ai6.GetComponent<Animator>().SetInteger("aianim", 1);
+		ai7.GetComponent<Animator>().SetInteger("aianim", 1);
+		ai8.GetComponent<Animator>().SetInteger("aianim", 1);
 		h.SetActive(false);
 		d.SetActive(false);
 	}
@@ -121,29 +121,29 @@ public class gamestart : MonoBehaviour
 				GUI.DrawTexture(new Rect((float) (Screen.width / 2 - Screen.width / 8), (float) (Screen.height / 3), (float) (Screen.width / 4), (float) (Screen.height / 4)), texgo);
 			}
 		}
-		if (gamestarted && !((camelController) (player.GetComponent(typeof(camelController)))).c_started)
+		if (gamestarted && !player.GetComponent<camelController>().c_started)
 		{
 			h.SetActive(true);
 			d.SetActive(true);
-			((camelController) (player.GetComponent(typeof(camelController)))).c_started = true;
-			((AICarScript) (ai1.GetComponent(typeof(AICarScript)))).a_started = true;
-			((AICarScript) (ai2.GetComponent(typeof(AICarScript)))).a_started = true;
-			((AICarScript) (ai3.GetComponent(typeof(AICarScript)))).a_started = true;
-			((AICarScript) (ai4.GetComponent(typeof(AICarScript)))).a_started = true;
-			((AICarScript) (ai5.GetComponent(typeof(AICarScript)))).a_started = true;
-			((AICarScript) (ai6.GetComponent(typeof(AICarScript)))).a_started = true;
-			((AICarScript) (ai7.GetComponent(typeof(AICarScript)))).a_started = true;
-			((AICarScript) (ai8.GetComponent(typeof(AICarScript)))).a_started = true;
+			player.GetComponent<camelController>().c_started = true;
+			ai1.GetComponent<AICarScript>().a_started = true;
+			ai2.GetComponent<AICarScript>().a_started = true;
+			ai3.GetComponent<AICarScript>().a_started = true;
+			ai4.GetComponent<AICarScript>().a_started = true;
+			ai5.GetComponent<AICarScript>().a_started = true;
+			ai6.GetComponent<AICarScript>().a_started = true;
+			ai7.GetComponent<AICarScript>().a_started = true;
+			ai8.GetComponent<AICarScript>().a_started = true;
 			time_c.timeStarted = true;
-			((Animator) (player.GetComponentInChildren(typeof(Animator)))).SetInteger("camelanim", 0);
-			((Animator) (ai1.GetComponent(typeof(Animator)))).SetInteger("aianim", 0);
-			((Animator) (ai2.GetComponent(typeof(Animator)))).SetInteger("aianim", 0);
-			((Animator) (ai3.GetComponent(typeof(Animator)))).SetInteger("aianim", 0);
-			((Animator) (ai4.GetComponent(typeof(Animator)))).SetInteger("aianim", 0);
-			((Animator) (ai5.GetComponent(typeof(Animator)))).SetInteger("aianim", 0);
-			((Animator) (ai6.GetComponent(typeof(Animator)))).SetInteger("aianim", 0);
-			((Animator) (ai7.GetComponent(typeof(Animator)))).SetInteger("aianim", 0);
-			((Animator) (ai8.GetComponent(typeof(Animator)))).SetInteger("aianim", 0);
+			player.GetComponentInChildren<Animator>().SetInteger("camelanim", 0);
+			ai1.GetComponent<Animator>().SetInteger("aianim", 0);
+			ai2.GetComponent<Animator>().SetInteger("aianim", 0);
+			ai3.GetComponent<Animator>().SetInteger("aianim", 0);
+			ai4.GetComponent<Animator>().SetInteger("aianim", 0);
+			ai5.GetComponent<Animator>().SetInteger("aianim", 0);
+			ai6.GetComponent<Animator>().SetInteger("aianim", 0);
+			ai7.GetComponent<Animator>().SetInteger("aianim", 0);
+			ai8.GetComponent<Animator>().SetInteger("aianim", 0);
 		}
 	}
 
