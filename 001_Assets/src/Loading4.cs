@@ -27,7 +27,7 @@ public class Loading_4 : MonoBehaviour
 
 	public virtual void OnGUI()
 	{
-		GUI.DrawTexture(new Rect(0f, 0f, (float) Screen.width, (float) Screen.height), load);
+		GUI.DrawTexture(new Rect(0f, 0f, Screen.width, Screen.height), load);
 	}
 
 	public virtual void Main()

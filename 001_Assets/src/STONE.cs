@@ -46,10 +46,9 @@ public class STONE : MonoBehaviour
 
 	public virtual void OnGUI()
 	{
-		bool active = true;
-		if (camelController.rockr == active)
+		if (camelController.rockr)
 		{
-			GUI.DrawTexture(new Rect(0f, 0f, (float) Screen.width, (float) Screen.height), hit);
+			GUI.DrawTexture(new Rect(0f, 0f, Screen.width, Screen.height), hit);
 		}
 	}
 

@@ -50,8 +50,7 @@ public class booston : MonoBehaviour
 
 	public virtual void OnGUI()
 	{
-		bool active = true;
-		if (c.GetComponent<camelController>().c_started == active && bck == active && GUI.Button(new Rect((float) (Screen.width / 16), (float) (Screen.height / 2 + Screen.height / 4), (float) (Screen.width / 16), (float) (Screen.height / 4)), string.Empty, boosttex1) && !bn && !nb)
+		if (c.GetComponent<camelController>().c_started && bck && GUI.Button(new Rect(Screen.width / 16, Screen.height / 2 + Screen.height / 4, Screen.width / 16, Screen.height / 4), string.Empty, boosttex1) && !bn && !nb)
 		{
 			StartCoroutine(boost());
 		}

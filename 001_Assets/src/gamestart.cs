@@ -101,24 +101,23 @@ public class gamestart : MonoBehaviour
 
 	public virtual void OnGUI()
 	{
-		bool active = true;
 		if (showCountdown)
 		{
-			if (one == active)
+			if (one)
 			{
-				GUI.DrawTexture(new Rect((float) (Screen.width / 2 - Screen.width / 8), (float) (Screen.height / 3), (float) (Screen.width / 4), (float) (Screen.height / 4)), tex1);
+				GUI.DrawTexture(new Rect(Screen.width / 2 - Screen.width / 8, Screen.height / 3, Screen.width / 4, Screen.height / 4), tex1);
 			}
-			if (two == active)
+			if (two)
 			{
-				GUI.DrawTexture(new Rect((float) (Screen.width / 2 - Screen.width / 8), (float) (Screen.height / 3), (float) (Screen.width / 4), (float) (Screen.height / 4)), tex2);
+				GUI.DrawTexture(new Rect(Screen.width / 2 - Screen.width / 8, Screen.height / 3, Screen.width / 4, Screen.height / 4), tex2);
 			}
-			if (three == active)
+			if (three)
 			{
-				GUI.DrawTexture(new Rect((float) (Screen.width / 2 - Screen.width / 8), (float) (Screen.height / 3), (float) (Screen.width / 4), (float) (Screen.height / 4)), tex3);
+				GUI.DrawTexture(new Rect(Screen.width / 2 - Screen.width / 8, Screen.height / 3, Screen.width / 4, Screen.height / 4), tex3);
 			}
-			if (go == active)
+			if (go)
 			{
-				GUI.DrawTexture(new Rect((float) (Screen.width / 2 - Screen.width / 8), (float) (Screen.height / 3), (float) (Screen.width / 4), (float) (Screen.height / 4)), texgo);
+				GUI.DrawTexture(new Rect(Screen.width / 2 - Screen.width / 8, Screen.height / 3, Screen.width / 4, Screen.height / 4), texgo);
 			}
 		}
 		if (gamestarted && !player.GetComponent<camelController>().c_started)

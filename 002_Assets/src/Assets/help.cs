@@ -40,16 +40,16 @@ public class help : MonoBehaviour
 		{
 			next = 0;
 		}
-		GUI.DrawTexture(new Rect(0f, 0f, (float)Screen.width, (float)Screen.height), desertracer);
-		if (GUI.Button(new Rect((float)(Screen.width / 2 + Screen.width / 3 + Screen.width / 16), (float)(Screen.height / 24), (float)(Screen.width / 6), (float)(Screen.height / 8)), backtex, GUIStyle.none))
+		GUI.DrawTexture(new Rect(0f, 0f, Screen.width, Screen.height), desertracer);
+		if (GUI.Button(new Rect(Screen.width / 2 + Screen.width / 3 + Screen.width / 16, Screen.height / 24, Screen.width / 6, Screen.height / 8), backtex, GUIStyle.none))
 		{
 			Application.LoadLevel("menu");
 		}
-		if (GUI.Button(new Rect((float)(Screen.width / 2 + Screen.width / 4 + Screen.width / 8), (float)(Screen.height / 4 + Screen.height / 6), (float)(Screen.width / 6), (float)(Screen.height / 8)), right, GUIStyle.none))
+		if (GUI.Button(new Rect(Screen.width / 2 + Screen.width / 4 + Screen.width / 8, Screen.height / 4 + Screen.height / 6, Screen.width / 6, Screen.height / 8), right, GUIStyle.none))
 		{
 			next++;
 		}
-		if (GUI.Button(new Rect((float)(Screen.width / 2 - Screen.width / 4 - Screen.width / 6), (float)(Screen.height / 4 + Screen.height / 6), (float)(Screen.width / 6), (float)(Screen.height / 8)), left, GUIStyle.none))
+		if (GUI.Button(new Rect(Screen.width / 2 - Screen.width / 4 - Screen.width / 6, Screen.height / 4 + Screen.height / 6, Screen.width / 6, Screen.height / 8), left, GUIStyle.none))
 		{
 			if (next > 1)
 			{
@@ -59,91 +59,91 @@ public class help : MonoBehaviour
 		switch (next)
 		{
 		case 1:
-			GUI.DrawTexture(new Rect(0f, 0f, (float)Screen.width, (float)Screen.height), acce);
-			if (GUI.Button(new Rect((float)(Screen.width / 2 + Screen.width / 4 + Screen.width / 8), (float)(Screen.height / 4 + Screen.height / 6), (float)(Screen.width / 6), (float)(Screen.height / 8)), right, GUIStyle.none))
+			GUI.DrawTexture(new Rect(0f, 0f, Screen.width, Screen.height), acce);
+			if (GUI.Button(new Rect(Screen.width / 2 + Screen.width / 4 + Screen.width / 8, Screen.height / 4 + Screen.height / 6, Screen.width / 6, Screen.height / 8), right, GUIStyle.none))
 			{
 				next++;
 			}
-			if (GUI.Button(new Rect((float)(Screen.width / 2 - Screen.width / 4 - Screen.width / 6), (float)(Screen.height / 4 + Screen.height / 6), (float)(Screen.width / 6), (float)(Screen.height / 8)), left, GUIStyle.none))
+			if (GUI.Button(new Rect(Screen.width / 2 - Screen.width / 4 - Screen.width / 6, Screen.height / 4 + Screen.height / 6, Screen.width / 6, Screen.height / 8), left, GUIStyle.none))
 			{
 				if (next > 1)
 				{
 					next--;
 				}
 			}
-			if (GUI.Button(new Rect((float)(Screen.width / 2 + Screen.width / 3 + Screen.width / 16), (float)(Screen.height / 24), (float)(Screen.width / 6), (float)(Screen.height / 8)), backtex, GUIStyle.none))
+			if (GUI.Button(new Rect(Screen.width / 2 + Screen.width / 3 + Screen.width / 16, Screen.height / 24, Screen.width / 6, Screen.height / 8), backtex, GUIStyle.none))
 			{
 				Application.LoadLevel("menu");
 			}
 			break;
 		case 2:
-			GUI.DrawTexture(new Rect(0f, 0f, (float)Screen.width, (float)Screen.height), brakes);
-			if (GUI.Button(new Rect((float)(Screen.width / 2 + Screen.width / 4 + Screen.width / 8), (float)(Screen.height / 4 + Screen.height / 6), (float)(Screen.width / 6), (float)(Screen.height / 8)), right, GUIStyle.none))
+			GUI.DrawTexture(new Rect(0f, 0f, Screen.width, Screen.height), brakes);
+			if (GUI.Button(new Rect(Screen.width / 2 + Screen.width / 4 + Screen.width / 8, Screen.height / 4 + Screen.height / 6, Screen.width / 6, Screen.height / 8), right, GUIStyle.none))
 			{
 				next++;
 			}
-			if (GUI.Button(new Rect((float)(Screen.width / 2 - Screen.width / 4 - Screen.width / 6), (float)(Screen.height / 4 + Screen.height / 6), (float)(Screen.width / 6), (float)(Screen.height / 8)), left, GUIStyle.none))
+			if (GUI.Button(new Rect(Screen.width / 2 - Screen.width / 4 - Screen.width / 6, Screen.height / 4 + Screen.height / 6, Screen.width / 6, Screen.height / 8), left, GUIStyle.none))
 			{
 				if (next > 1)
 				{
 					next--;
 				}
 			}
-			if (GUI.Button(new Rect((float)(Screen.width / 2 + Screen.width / 3 + Screen.width / 16), (float)(Screen.height / 24), (float)(Screen.width / 6), (float)(Screen.height / 8)), backtex, GUIStyle.none))
+			if (GUI.Button(new Rect(Screen.width / 2 + Screen.width / 3 + Screen.width / 16, Screen.height / 24, Screen.width / 6, Screen.height / 8), backtex, GUIStyle.none))
 			{
 				Application.LoadLevel("menu");
 			}
 			break;
 		case 3:
-			GUI.DrawTexture(new Rect(0f, 0f, (float)Screen.width, (float)Screen.height), pause);
-			if (GUI.Button(new Rect((float)(Screen.width / 2 + Screen.width / 4 + Screen.width / 8), (float)(Screen.height / 4 + Screen.height / 6), (float)(Screen.width / 6), (float)(Screen.height / 8)), right, GUIStyle.none))
+			GUI.DrawTexture(new Rect(0f, 0f, Screen.width, Screen.height), pause);
+			if (GUI.Button(new Rect(Screen.width / 2 + Screen.width / 4 + Screen.width / 8, Screen.height / 4 + Screen.height / 6, Screen.width / 6, Screen.height / 8), right, GUIStyle.none))
 			{
 				next++;
 			}
-			if (GUI.Button(new Rect((float)(Screen.width / 2 - Screen.width / 4 - Screen.width / 6), (float)(Screen.height / 4 + Screen.height / 6), (float)(Screen.width / 6), (float)(Screen.height / 8)), left, GUIStyle.none))
+			if (GUI.Button(new Rect(Screen.width / 2 - Screen.width / 4 - Screen.width / 6, Screen.height / 4 + Screen.height / 6, Screen.width / 6, Screen.height / 8), left, GUIStyle.none))
 			{
 				if (next > 1)
 				{
 					next--;
 				}
 			}
-			if (GUI.Button(new Rect((float)(Screen.width / 2 + Screen.width / 3 + Screen.width / 16), (float)(Screen.height / 24), (float)(Screen.width / 6), (float)(Screen.height / 8)), backtex, GUIStyle.none))
+			if (GUI.Button(new Rect(Screen.width / 2 + Screen.width / 3 + Screen.width / 16, Screen.height / 24, Screen.width / 6, Screen.height / 8), backtex, GUIStyle.none))
 			{
 				Application.LoadLevel("menu");
 			}
 			break;
 		case 4:
-			GUI.DrawTexture(new Rect(0f, 0f, (float)Screen.width, (float)Screen.height), respawns);
-			if (GUI.Button(new Rect((float)(Screen.width / 2 + Screen.width / 4 + Screen.width / 8), (float)(Screen.height / 4 + Screen.height / 6), (float)(Screen.width / 6), (float)(Screen.height / 8)), right, GUIStyle.none))
+			GUI.DrawTexture(new Rect(0f, 0f, Screen.width, Screen.height), respawns);
+			if (GUI.Button(new Rect(Screen.width / 2 + Screen.width / 4 + Screen.width / 8, Screen.height / 4 + Screen.height / 6, Screen.width / 6, Screen.height / 8), right, GUIStyle.none))
 			{
 				next++;
 			}
-			if (GUI.Button(new Rect((float)(Screen.width / 2 - Screen.width / 4 - Screen.width / 6), (float)(Screen.height / 4 + Screen.height / 6), (float)(Screen.width / 6), (float)(Screen.height / 8)), left, GUIStyle.none))
+			if (GUI.Button(new Rect(Screen.width / 2 - Screen.width / 4 - Screen.width / 6, Screen.height / 4 + Screen.height / 6, Screen.width / 6, Screen.height / 8), left, GUIStyle.none))
 			{
 				if (next > 1)
 				{
 					next--;
 				}
 			}
-			if (GUI.Button(new Rect((float)(Screen.width / 2 + Screen.width / 3 + Screen.width / 16), (float)(Screen.height / 24), (float)(Screen.width / 6), (float)(Screen.height / 8)), backtex, GUIStyle.none))
+			if (GUI.Button(new Rect(Screen.width / 2 + Screen.width / 3 + Screen.width / 16, Screen.height / 24, Screen.width / 6, Screen.height / 8), backtex, GUIStyle.none))
 			{
 				Application.LoadLevel("menu");
 			}
 			break;
 		case 5:
-			GUI.DrawTexture(new Rect(0f, 0f, (float)Screen.width, (float)Screen.height), steers);
-			if (GUI.Button(new Rect((float)(Screen.width / 2 + Screen.width / 4 + Screen.width / 8), (float)(Screen.height / 4 + Screen.height / 6), (float)(Screen.width / 6), (float)(Screen.height / 8)), right, GUIStyle.none))
+			GUI.DrawTexture(new Rect(0f, 0f, Screen.width, Screen.height), steers);
+			if (GUI.Button(new Rect(Screen.width / 2 + Screen.width / 4 + Screen.width / 8, Screen.height / 4 + Screen.height / 6, Screen.width / 6, Screen.height / 8), right, GUIStyle.none))
 			{
 				next++;
 			}
-			if (GUI.Button(new Rect((float)(Screen.width / 2 - Screen.width / 4 - Screen.width / 6), (float)(Screen.height / 4 + Screen.height / 6), (float)(Screen.width / 6), (float)(Screen.height / 8)), left, GUIStyle.none))
+			if (GUI.Button(new Rect(Screen.width / 2 - Screen.width / 4 - Screen.width / 6, Screen.height / 4 + Screen.height / 6, Screen.width / 6, Screen.height / 8), left, GUIStyle.none))
 			{
 				if (next > 1)
 				{
 					next--;
 				}
 			}
-			if (GUI.Button(new Rect((float)(Screen.width / 2 + Screen.width / 3 + Screen.width / 16), (float)(Screen.height / 24), (float)(Screen.width / 6), (float)(Screen.height / 8)), backtex, GUIStyle.none))
+			if (GUI.Button(new Rect(Screen.width / 2 + Screen.width / 3 + Screen.width / 16, Screen.height / 24, Screen.width / 6, Screen.height / 8), backtex, GUIStyle.none))
 			{
 				Application.LoadLevel("menu");
 			}
