@@ -47,43 +47,16 @@ public class finish1 : MonoBehaviour
             GUIStyle fontgroup = new GUIStyle();
             fontgroup.fontSize = 25;
             fontgroup.normal.textColor = Color.white;
-            GUI.Label(new Rect[]{
-
-            new Rect(Screen.width / 2.5f, Screen.height / 6 + (Screen.height / 36), Screen.width / 36,Screen.height / 36),
-
-            new Rect( Screen.width  / 2+ Screen.width / 4, Screen.height /6+ (Screen.height / 36), Screen.width / 24,Screen.height / 24)
-            }[0], "\t" + level1win.diamondcount + "\t\tX", fontgroup);
-            GUI.Label(new Rect[]{
-
-            new Rect[]{new Rect(Screen.width / 2.5f, Screen.height/6 + (Screen.height / 36), Screen.width / 36,Screen.height / 36)}[0],
-
-            new Rect( Screen.width  / 2+ Screen.width / 4, Screen.height /6+ (Screen.height / 36), Screen.width / 24,Screen.height / 24)
-            }[1], ":\t" + (level1win.diamondcount * 100), fontgroup);
-            GUI.Label(new Rect[]{
-
-            new Rect(Screen.width / 2.5f, (Screen.height /3) + (Screen.height / 36), (Screen.width / 36), (Screen.height / 36)),
-
-            new Rect[]
-            { new Rect( Screen.width / 2+ Screen.width / 4, (Screen.height /3) + (Screen.height / 36), Screen.width / 24,Screen.height / 24)}[0]
-            }[0], "\t" + totalboost + "\t\tX", fontgroup);
-            GUI.Label(new Rect[]{
-
-            new Rect(Screen.width / 2.5f, (Screen.height /3) + (Screen.height / 36), (Screen.width / 36), (Screen.height / 36)),
-
-            new Rect[]
-            { new Rect( Screen.width / 2+ Screen.width / 4, (Screen.height /3) + (Screen.height / 36), Screen.width / 24,Screen.height / 24)}[0]
-            }[1], ":\t" + (totalboost * 500), fontgroup);
+            GUI.Label(new Rect(Screen.width / 2.5f, Screen.height / 6 + (Screen.height / 36), Screen.width / 36, Screen.height / 36), "\t" + level1win.diamondcount + "\t\tX", fontgroup);
+            GUI.Label(new Rect(Screen.width / 2 + Screen.width / 4, Screen.height / 6 + (Screen.height / 36), Screen.width / 24, Screen.height / 24), ":\t" + (level1win.diamondcount * 100), fontgroup);
+            GUI.Label(new Rect(Screen.width / 2.5f, (Screen.height / 3) + (Screen.height / 36), (Screen.width / 36), (Screen.height / 36)), "\t" + totalboost + "\t\tX", fontgroup);
+            GUI.Label(new Rect(Screen.width / 2 + Screen.width / 4, (Screen.height / 3) + (Screen.height / 36), Screen.width / 24, Screen.height / 24), ":\t" + (totalboost * 500), fontgroup);
             GUI.Label(new Rect(Screen.width / 2.5f, (Screen.height / 2) + (Screen.height / 36), (Screen.width / 24), (Screen.height / 24)), formatTime + "\tX", fontgroup);
             GUI.Label(new Rect(Screen.width / 2 + Screen.width / 4, (Screen.height / 2) + (Screen.height / 36), Screen.width / 24, Screen.height / 24), ":\t" + (int)(level1win.timecount * 5), fontgroup);
 
 
 
-            GUI.Label(new Rect[]{
-
-            new Rect(Screen.width / 2 + Screen.width / 8, Screen.height /2+ Screen.height / 4.5f, (Screen.width / 36), (Screen.height /36)),
-
-            new Rect(Screen.width / 2.5f, (Screen.height /2) + (Screen.height / 36), (Screen.width / 24), (Screen.height / 24))
-            }[0], "\t:\t" + ((int)((level1win.timecount * 5) + (totalboost * 500) + (level1win.diamondcount * 100))), fontgroup);
+            GUI.Label(new Rect(Screen.width / 2 + Screen.width / 8, Screen.height / 2 + Screen.height / 4.5f, (Screen.width / 36), (Screen.height / 36)), "\t:\t" + ((int)((level1win.timecount * 5) + (totalboost * 500) + (level1win.diamondcount * 100))), fontgroup);
             totalscore = ((int)((level1win.timecount * 5) + (totalboost * 500) + (level1win.diamondcount * 100)));
             if (totalscore >= 0 && totalscore <= 500)
             {
