@@ -26,7 +26,7 @@ public class finish4 : MonoBehaviour {
 	}
 
 	void OnGUI () {
-		if (level4win.level1finishs) {
+		if (level4win.level4finishs) {
 			int minutes = Mathf.FloorToInt (level4win.timecount / 60f); 
 			int seconds = Mathf.FloorToInt (level4win.timecount - minutes * 60); 
 			string niceTime = string.Format ("{0:00}:{1:00}", minutes, seconds);
@@ -84,7 +84,7 @@ public class finish4 : MonoBehaviour {
 				usercontroller.bcount += boostcount;
 				usercontroller.stagelock = 4;
 				time_c3.timer = 40f;
-				level4win.level1finishs = false;
+				level4win.level4finishs = false;
 				Application.LoadLevel("menu");
 			}
 			

@@ -24,7 +24,7 @@ public class finish2 : MonoBehaviour {
 		stage2star=usercontroller.s2star;
 		}
 		void OnGUI () {
-				  if(level2win.level1finishs){
+				  if(level2win.level2finishs){
 					int m = Mathf.FloorToInt(level2win.timecount / 60);
 					int s = Mathf.FloorToInt(level2win.timecount - (m * 60));
 					string countString = string.Format("{0:00}:{1:00}",m,s);

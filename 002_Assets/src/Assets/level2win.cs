@@ -2,7 +2,7 @@ using UnityEngine;
 
 public class level2win : MonoBehaviour
 {
-	public static bool level1finishs;
+	public static bool level2finishs;
 
 	public Texture lost;
 
@@ -45,7 +45,7 @@ public class level2win : MonoBehaviour
 		lost1 = losescreen.GetStyle("lostscreen");
 		restart1 = losescreen.GetStyle("restart");
 		mainmenu1 = losescreen.GetStyle("mainmenu");
-		level1finishs = false;
+		level2finishs = false;
 		youlost = false;
 		losted = false;
 	}
@@ -66,7 +66,7 @@ public class level2win : MonoBehaviour
 	{
 		if (other.gameObject.tag == "Player" && !youlost)
 		{
-			level1finishs = true;
+			level2finishs = true;
 			time_c1.tl = false;
 			camelController.boostcheck = false;
 			powerups.totaldiamonds += diamondcount;

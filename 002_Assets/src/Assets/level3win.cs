@@ -2,7 +2,7 @@ using UnityEngine;
 
 public class level3win : MonoBehaviour
 {
-	public static bool level1finishs;
+	public static bool level3finishs;
 
 	public Texture lost;
 
@@ -56,7 +56,7 @@ public class level3win : MonoBehaviour
 
 	private void Start()
 	{
-		level1finishs = false;
+		level3finishs = false;
 		youlost = false;
 		losted = false;
 	}
@@ -87,7 +87,7 @@ public class level3win : MonoBehaviour
 	{
 		if (other.gameObject.tag == "Player" && !youlost)
 		{
-			level1finishs = true;
+			level3finishs = true;
 			time_c2.tl = false;
 			ai9.GetComponent<AICarScript>().enabled = false;
 			camelController.boostcheck = false;

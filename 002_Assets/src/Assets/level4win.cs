@@ -2,7 +2,7 @@ using UnityEngine;
 
 public class level4win : MonoBehaviour
 {
-	public static bool level1finishs;
+	public static bool level4finishs;
 
 	public static int diamondcount;
 
@@ -31,7 +31,7 @@ public class level4win : MonoBehaviour
 	private void Start()
 	{
 		gt.SetActive(true);
-		level1finishs = false;
+		level4finishs = false;
 		youlost = false;
 		losted = false;
 	}
@@ -53,7 +53,7 @@ public class level4win : MonoBehaviour
 	{
 		if (other.gameObject.tag == "Player" && !youlost)
 		{
-			level1finishs = true;
+			level4finishs = true;
 			time_c3.tl = false;
 			camelController.boostcheck = false;
 			powerups.totaldiamonds += diamondcount;

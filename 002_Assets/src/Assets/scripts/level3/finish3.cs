@@ -27,7 +27,7 @@ public class finish3 : MonoBehaviour {
 	}
 	void OnGUI()
 	{
-		if (level3win.level1finishs == true)
+		if (level3win.level3finishs == true)
 		{ 
 			float timeMinutes = Mathf.FloorToInt (level3win.timecount / 60); 
 			float timeSeconds = Mathf.FloorToInt (level3win.timecount - timeMinutes * 60);
