@@ -1,6 +1,6 @@
 // The host example: does Unity's part for the game's scripts on the engine stand-in. It loads a scene, runs its
 // frames, turns the commands that it reads into taps, holds, waits and contacts, and prints the screen after each
-// (../shared/design.md §2).
+// (README.md lists the commands).
 using System;
 using System.Globalization;
 using System.Linq;

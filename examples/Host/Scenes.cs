@@ -1,5 +1,5 @@
-// The host's scene table, in build order: what Unity's scene files would hold, written as short code
-// (../shared/design.md §3). Art is a blank placeholder named after the field that a scene leaves empty.
+// The host's scene table, in build order: what Unity's scene files would hold, written as short code.
+// Art is a blank placeholder named after the field that a scene leaves empty.
 using System;
 using System.Reflection;
 using UnityEngine;
